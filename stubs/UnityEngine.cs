@@ -53,5 +53,11 @@ namespace UnityEngine {
 	public class GUITexture : Component {
 		public Rect pixelInset;
 		public bool enabled = true;
+
+		// every GUI texture is drawn at the screen's centre, so its inset is taken from there
+		public bool HitTest(Vector2 point) {
+			float x = point.x - Screen.width / 2, y = point.y - Screen.height / 2;
+			return x >= pixelInset.x && x <= pixelInset.x + pixelInset.width && y >= pixelInset.y && y <= pixelInset.y + pixelInset.height;
+		}
 	}
 }

@@ -48,6 +48,13 @@ public class upgrade : MonoBehaviour {
 	}
 	
 	private void clickcontrol(Vector2 position){
+		foreach (GUITexture allscreen in allscreens) {
+			if (allscreen.gameObject.tag == "upgrade" && allscreen.HitTest(position)) {
+				foreach (GUITexture upgradeTexture in upgradeTextures) {
+					upgradeTexture.enabled = true;
+				}
+			}
+		}
 	}
 	
 	
